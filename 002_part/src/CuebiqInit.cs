@@ -19,11 +19,15 @@ public class CuebiqInit : MonoBehaviour {
         GlobalEvents.AddEventListener("StartAgeDependentPlugins", StartPlugin);
     }
 
+    void OnDestroy() {
+        GlobalEvents.RemoveEventListener("StartAgeDependentPlugins", StartPlugin);
+    }
+
     void StartPlugin() {
         try {
             if (!isInited) {
                 using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
-                    var activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+                    using (var activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
                     using (AndroidJavaClass jc = new AndroidJavaClass("com.cuebiq.cuebiqsdk.CuebiqSDK")) {
                         jc.CallStatic("initialize", activity, apiKey);
                         // Set only after initialize returns; if it throws, the flag stays false

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-/// <summary>
-/// The game's named events: dispatching a name calls its listeners.
-/// </summary>
 public static class GlobalEvents {
     static readonly Dictionary<string, Action> listeners = new();
 
