@@ -22,7 +22,7 @@ namespace TCNamespace
             // The delegate captures the activity so the static run call receives it.
             AndroidJavaRunnable javaRunnable = delegate
             {
-                pluginClass.CallStatic(methodName, new object[] { curActivity });
+                pluginClass.CallStatic(methodName, curActivity);
             };
 
             // Android requires this entry routine on the UI thread.
