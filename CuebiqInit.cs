@@ -28,8 +28,8 @@ public class CuebiqInit : MonoBehaviour {
             if (!isInited) {
                 using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
                     using (var activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
-                    using (AndroidJavaClass jc = new AndroidJavaClass("com.cuebiq.cuebiqsdk.CuebiqSDK")) {
-                        jc.CallStatic("initialize", activity, apiKey);
+                    using (AndroidJavaClass cuebiqSdk = new AndroidJavaClass("com.cuebiq.cuebiqsdk.CuebiqSDK")) {
+                        cuebiqSdk.CallStatic("initialize", activity, apiKey);
                         // Set only after initialize returns; if it throws, the flag stays false
                         // and a later event tries again.
                         isInited = true;
